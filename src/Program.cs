@@ -30,6 +30,18 @@ namespace test_linq
         public int price { get; set; }
     }
 
+    internal class c<T1, T2>
+    {
+        public c(T1 a, T2 b)
+        {
+            this.a = a;
+            this.b = b;
+        }
+
+        public T1 a { get; set; }
+        public T2 b { get; set; }
+    }
+
     internal static class Test
     {
         /// <summary>
