@@ -30,16 +30,16 @@ namespace test_linq
         public int price { get; set; }
     }
 
-    internal class c<T1, T2>
+    internal class Pair<T1, T2>
     {
-        public c(T1 a, T2 b)
+        public Pair(T1 first, T2 second)
         {
-            this.a = a;
-            this.b = b;
+            this.first = first;
+            this.second = second;
         }
 
-        public T1 a { get; set; }
-        public T2 b { get; set; }
+        public T1 first { get; set; }
+        public T2 second { get; set; }
     }
 
     internal static class Test
@@ -130,13 +130,13 @@ namespace test_linq
             // produce no pair at all.
             var res = (from us in user
                       join mb in mbl on us.id equals mb.userid
-                      select new c<Tbl_User, Tbl_Mobile>(us, mb)).Skip(1).Take(3);
+                      select new Pair<Tbl_User, Tbl_Mobile>(us, mb)).Skip(1).Take(3);
 
             // The query is deferred and first runs here. It prints darius twice, with 0900000002
             // and 090000005, then kian with 090000003.
             foreach (var item in res)
             {
-                Console.WriteLine(item.a.name + "\t" + item.a.family + "\t" + item.b.mobile);
+                Console.WriteLine(item.first.name + "\t" + item.first.family + "\t" + item.second.mobile);
             }
 
             // Blocks until Enter, so the console window stays open to show the output.
