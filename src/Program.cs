@@ -57,8 +57,7 @@ namespace test_linq
     {
         private static void Main(string[] args)
         {
-            var user = new List<Tbl_User>();
-            user.AddRange(new List<Tbl_User>()
+            var user = new List<Tbl_User>()
             {
                 new Tbl_User()
                 {
@@ -81,9 +80,8 @@ namespace test_linq
                     family = "testi",
                     city = "mash"
                 }
-            });
-            var mbl = new List<Tbl_Mobile>();
-            mbl.AddRange(new List<Tbl_Mobile>()
+            };
+            var mbl = new List<Tbl_Mobile>()
             {
                 new Tbl_Mobile()
                 {
@@ -122,7 +120,7 @@ namespace test_linq
                     userid=3,
 
                 }
-            });
+            };
 
             // The join keeps users in list order and, for each user, their mobiles in list order,
             // giving six pairs: 1-1, 2-2, 2-5, 3-3, 3-4, 3-6. Skip(1) drops user 1's only pair, so
